@@ -221,7 +221,7 @@ namespace Controls.MessageBox
         {
             try
             {
-                Result = ThreeButtonResult.Button3;
+                Result = ThreeButtonResult.Button2;
                 if (ComponentDispatcher.IsThreadModal)
                     DialogResult = true;
             }
@@ -235,7 +235,7 @@ namespace Controls.MessageBox
         {
             try
             {
-                Result = ThreeButtonResult.Button2;
+                Result = ThreeButtonResult.Button3;
                 if (ComponentDispatcher.IsThreadModal)
                     DialogResult = true;
             }
