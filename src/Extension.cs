@@ -15,8 +15,8 @@ namespace Controls.MessageBox
     {
         /// <summary>
         /// Loads the compiled view at a relative pack path into an existing window, in place of the
-        /// generated InitializeComponent. Any failure is swallowed, leaving the window without its
-        /// view.
+        /// generated InitializeComponent. Any failure is thrown to the caller, as the window would
+        /// be shown without its view.
         /// </summary>
         public static void LoadViewFromUri(this Window userControl, string baseUri)
         {
@@ -45,7 +45,7 @@ namespace Controls.MessageBox
             }
             catch (System.Exception ex)
             {
-
+                throw new InvalidOperationException("Could not load the view " + baseUri, ex);
             }
 
         }

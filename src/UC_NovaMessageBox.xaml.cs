@@ -30,8 +30,7 @@ namespace Controls.MessageBox
         /// </summary>
         public UC_NovaMessageBox()
         {
-            // This path must match where the view is compiled; on failure the named elements
-            // (image, rbtn1, rbtn2) stay null and later access to them throws.
+            // This path must match where the view is compiled; on failure the constructor throws.
             this.LoadViewFromUri("/Controls.MessageBox;component/UC_NovaMessageBox.xaml");
 
             DataContext = viewModel;
@@ -309,17 +308,17 @@ namespace Controls.MessageBox
         }
 
         /// <summary>
-        /// Left press anywhere on the body starts a window drag, since the window has no system
-        /// frame. DragMove throws if the button is already released; that is ignored.
+        /// Left press anywhere on the body but the buttons starts a window drag, since the window
+        /// has no system frame. DragMove throws if the button is already released; that is ignored.
         /// </summary>
         private void Grid_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (e.ChangedButton == MouseButton.Left)
+            if (e.ChangedButton == MouseButton.Left && !buttonPanel.IsMouseOver)
             {
                 try
                 {
-                    // The press is still routed to the buttons after the drag ends, so their
-                    // MouseLeftButtonUp handlers still run.
+                    // The drag loop takes the release, so a press on a button must not start it
+                    // or the button's MouseLeftButtonUp handler never runs.
                     this.DragMove();
                 }
                 catch (System.Exception ex)

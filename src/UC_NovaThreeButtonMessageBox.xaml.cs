@@ -249,8 +249,9 @@ namespace Controls.MessageBox
         {
             // Only the left button drags. DragMove throws InvalidOperationException when the left
             // button is not pressed, and that exception is ignored so the window just stays where
-            // it is.
-            if (e.ChangedButton == MouseButton.Left)
+            // it is. A press on a button starts no drag, as the drag loop takes the release and
+            // the button's MouseLeftButtonUp handler would never run.
+            if (e.ChangedButton == MouseButton.Left && !buttonPanel.IsMouseOver)
             {
                 try
                 {
