@@ -74,10 +74,10 @@ namespace Controls.MessageBox
         /// </summary>
         private static void TitleValuePropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UC_NovaMessageBox proccessBar = sender as UC_NovaMessageBox;
-            if (proccessBar != null)
+            UC_NovaMessageBox window = sender as UC_NovaMessageBox;
+            if (window != null)
             {
-                proccessBar.viewModel.Title = String.Format("{0}", e.NewValue);
+                window.viewModel.Title = String.Format("{0}", e.NewValue);
             }
         }
 
@@ -98,10 +98,10 @@ namespace Controls.MessageBox
 
         private static void CaptionMainPropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UC_NovaMessageBox proccessBar = sender as UC_NovaMessageBox;
-            if (proccessBar != null)
+            UC_NovaMessageBox window = sender as UC_NovaMessageBox;
+            if (window != null)
             {
-                proccessBar.viewModel.CaptionMain = String.Format("{0}", e.NewValue);
+                window.viewModel.CaptionMain = String.Format("{0}", e.NewValue);
             }
         }
 
@@ -122,10 +122,10 @@ namespace Controls.MessageBox
 
         private static void CaptionSecondaryPropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UC_NovaMessageBox proccessBar = sender as UC_NovaMessageBox;
-            if (proccessBar != null)
+            UC_NovaMessageBox window = sender as UC_NovaMessageBox;
+            if (window != null)
             {
-                proccessBar.viewModel.CaptionSecondary = String.Format("{0}", e.NewValue);
+                window.viewModel.CaptionSecondary = String.Format("{0}", e.NewValue);
             }
         }
 
@@ -147,12 +147,12 @@ namespace Controls.MessageBox
 
         private static void TextCancelPropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UC_NovaMessageBox proccessBar = sender as UC_NovaMessageBox;
-            if (proccessBar != null)
+            UC_NovaMessageBox window = sender as UC_NovaMessageBox;
+            if (window != null)
             {
                 // An empty TextCancel collapses the Cancel button through the style trigger in the
                 // view, so the dialog shows only OK.
-                proccessBar.viewModel.TextCancel = String.Format("{0}", e.NewValue);
+                window.viewModel.TextCancel = String.Format("{0}", e.NewValue);
             }
         }
 
@@ -173,10 +173,10 @@ namespace Controls.MessageBox
 
         private static void TextOKPropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UC_NovaMessageBox proccessBar = sender as UC_NovaMessageBox;
-            if (proccessBar != null)
+            UC_NovaMessageBox window = sender as UC_NovaMessageBox;
+            if (window != null)
             {
-                proccessBar.viewModel.TextOK = String.Format("{0}", e.NewValue);
+                window.viewModel.TextOK = String.Format("{0}", e.NewValue);
             }
         }
         /// <summary>
@@ -196,12 +196,12 @@ namespace Controls.MessageBox
 
         private static void TextRadioButton1PropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UC_NovaMessageBox proccessBar = sender as UC_NovaMessageBox;
-            if (proccessBar != null)
+            UC_NovaMessageBox window = sender as UC_NovaMessageBox;
+            if (window != null)
             {
                 // An empty or null radio text collapses that radio button, so a caller can show
                 // zero, one or two choices.
-                proccessBar.viewModel.TextRadioButton1 = String.Format("{0}", e.NewValue);
+                window.viewModel.TextRadioButton1 = String.Format("{0}", e.NewValue);
             }
         }
 
@@ -223,10 +223,10 @@ namespace Controls.MessageBox
 
         private static void TextRadioButton2PropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UC_NovaMessageBox proccessBar = sender as UC_NovaMessageBox;
-            if (proccessBar != null)
+            UC_NovaMessageBox window = sender as UC_NovaMessageBox;
+            if (window != null)
             {
-                proccessBar.viewModel.TextRadioButton2 = String.Format("{0}", e.NewValue);
+                window.viewModel.TextRadioButton2 = String.Format("{0}", e.NewValue);
             }
         }
 
@@ -250,29 +250,29 @@ namespace Controls.MessageBox
         /// </summary>
         private static void TipIconImagePropertyChangedCallback(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            UC_NovaMessageBox proccessBar = sender as UC_NovaMessageBox;
-            if (proccessBar != null)
+            UC_NovaMessageBox window = sender as UC_NovaMessageBox;
+            if (window != null)
             {
                 NovaMessageBoxImage value = (NovaMessageBoxImage)e.NewValue;
                 switch (value)
                 {
                     case NovaMessageBoxImage.Question:
-                        proccessBar.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_question.png", UriKind.RelativeOrAbsolute));
+                        window.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_question.png", UriKind.RelativeOrAbsolute));
                         break;
                     case NovaMessageBoxImage.OK:
-                        proccessBar.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_success.png", UriKind.RelativeOrAbsolute));
+                        window.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_success.png", UriKind.RelativeOrAbsolute));
                         break;
                     case NovaMessageBoxImage.Error:
-                        proccessBar.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_error.png", UriKind.RelativeOrAbsolute));
+                        window.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_error.png", UriKind.RelativeOrAbsolute));
                         break;
                     case NovaMessageBoxImage.ErrorX:
-                        proccessBar.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_errorX.png", UriKind.RelativeOrAbsolute));
+                        window.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_errorX.png", UriKind.RelativeOrAbsolute));
                         break;
                     case NovaMessageBoxImage.Information:
-                        proccessBar.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_info.png", UriKind.RelativeOrAbsolute));
+                        window.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_info.png", UriKind.RelativeOrAbsolute));
                         break;
                     default:
-                        proccessBar.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_warning.png", UriKind.RelativeOrAbsolute));
+                        window.image.Source = new BitmapImage(new Uri("/Controls.MessageBox;component/Image/icon_warning.png", UriKind.RelativeOrAbsolute));
                         break;
                 }
 
