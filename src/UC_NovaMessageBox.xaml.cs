@@ -34,12 +34,11 @@ namespace Controls.MessageBox
             this.LoadViewFromUri("/Controls.MessageBox;component/UC_NovaMessageBox.xaml");
 
             DataContext = viewModel;
-            // Hooked on KeyDown although the handler name says KeyUp. Enter closes with true and
-            // Escape with false.
-            this.KeyDown += new KeyEventHandler(UC_NovaMessageBox_KeyUp);
+            // Enter closes with true and Escape with false.
+            this.KeyDown += new KeyEventHandler(UC_NovaMessageBox_KeyDown);
         }
 
-        private void UC_NovaMessageBox_KeyUp(object sender, KeyEventArgs e)
+        private void UC_NovaMessageBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Return)
             {

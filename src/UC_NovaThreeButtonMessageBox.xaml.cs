@@ -26,11 +26,11 @@ namespace Controls.MessageBox
             // Field initializers run before the constructor body, so viewModel already exists here
             // although it is declared below.
             this.DataContext = viewModel;
-            KeyDown += UC_NovaThreeButtonMessageBox_KeyUp;
+            KeyDown += UC_NovaThreeButtonMessageBox_KeyDown;
         }
         private UC_NovaThreeButtonMessageBoxViewModel viewModel = new UC_NovaThreeButtonMessageBoxViewModel();
 
-        private void UC_NovaThreeButtonMessageBox_KeyUp(object sender, KeyEventArgs e)
+        private void UC_NovaThreeButtonMessageBox_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.Escape)
             {
