@@ -18,7 +18,7 @@ namespace Controls.MessageBox
         /// generated InitializeComponent. Any failure is thrown to the caller, as the window would
         /// be shown without its view.
         /// </summary>
-        public static void LoadViewFromUri(this Window userControl, string baseUri)
+        public static void LoadViewFromUri(this Window window, string baseUri)
         {
             try
             {
@@ -26,9 +26,9 @@ namespace Controls.MessageBox
 
                 var getResourceOrContentMethod = typeof(Application).GetMethod("GetResourceOrContentPart", BindingFlags.NonPublic | BindingFlags.Static);
 
-                var streamInfo = (PackagePart)getResourceOrContentMethod.Invoke(null, new object[] { resourceLocater });
+                var resourcePart = (PackagePart)getResourceOrContentMethod.Invoke(null, new object[] { resourceLocater });
 
-                var stream = streamInfo.GetStream();
+                var stream = resourcePart.GetStream();
 
                 // Resolves the resource against the application pack base, so relative references
                 // inside the view such as image paths resolve.
@@ -41,7 +41,7 @@ namespace Controls.MessageBox
 
                 // The final argument lets the loader fill the passed window instance instead of
                 // creating a new object.
-                typeof(XamlReader).GetMethod("LoadBaml", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { stream, context, userControl, true });
+                typeof(XamlReader).GetMethod("LoadBaml", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { stream, context, window, true });
             }
             catch (System.Exception ex)
             {
