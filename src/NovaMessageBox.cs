@@ -42,18 +42,17 @@ namespace Controls.MessageBox
                 // resource key.
                 string title = LangStrResource.ModeBase.GetLangStrEx("提示", "Lib_tips");
                 string textOK = LangStrResource.ModeBase.GetLangStrEx("确定", "Module_Ok_Str");
-                string textCancel = "";
                 var mb = new UC_NovaMessageBox
                 {
                     TitleValue = title,
                     CaptionMain = captionMain,
                     CaptionSecondary = "",
                     TextOK = textOK,
-                    TextCancel = textCancel
+                    TextCancel = ""
                 };
                 mb.TipIconImage = image;
                 mb.Topmost = true;
-                bool? result = mb.ShowDialog();
+                mb.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -69,19 +68,18 @@ namespace Controls.MessageBox
                 Nova.Base.SplashToWPF.Splasher.Close();
                 string title = LangStrResource.ModeBase.GetLangStrEx("提示", "Lib_tips");
                 string textOK = LangStrResource.ModeBase.GetLangStrEx("确定", "Module_Ok_Str");
-                string textCancel = "";
                 var mb = new UC_NovaMessageBox
                 {
                     TitleValue = title,
                     CaptionMain = captionMain,
                     CaptionSecondary = "",
                     TextOK = textOK,
-                    TextCancel = textCancel,
+                    TextCancel = "",
                     SizeToContent = SizeToContent.WidthAndHeight
                 };
                 mb.TipIconImage = image;
                 mb.Topmost = true;
-                bool? result = mb.ShowDialog();
+                mb.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -134,9 +132,7 @@ namespace Controls.MessageBox
                 TextCancel = textCancel
             };
             mb.Topmost = true;
-            bool? result = mb.ShowDialog();
-
-            return result ?? false;
+            return mb.ShowDialog() ?? false;
         }
 
         /// <summary>
@@ -154,8 +150,7 @@ namespace Controls.MessageBox
                 TextCancel = textCancel
             };
             mb.Topmost = true;
-            bool? result = mb.ShowDialog();
-            return result ?? false;
+            return mb.ShowDialog() ?? false;
         }
         /// <summary>
         /// 获取MessageBoxResul
@@ -184,9 +179,7 @@ namespace Controls.MessageBox
                 TextCancel = textCancel
             };
             mb.Topmost = true;
-            bool? result = mb.ShowDialog();
-
-            return result ?? false;
+            return mb.ShowDialog() ?? false;
         }
         /// <summary>
         /// 获取MessageBoxResul
@@ -216,9 +209,7 @@ namespace Controls.MessageBox
                 TipIconImage = messageBoxImage
             };
             mb.Topmost = true;
-            bool? result = mb.ShowDialog();
-
-            return result ?? false;
+            return mb.ShowDialog() ?? false;
         }
 
         /// <summary>
@@ -319,9 +310,7 @@ namespace Controls.MessageBox
             };
             mb.TipIconImage = NovaMessageBoxImage.OK;
             mb.Topmost = true;
-            bool? result = mb.ShowDialog();
-
-            return result ?? false;
+            return mb.ShowDialog() ?? false;
         }
 
     }
