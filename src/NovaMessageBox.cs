@@ -262,7 +262,7 @@ namespace Controls.MessageBox
         /// <summary>
         /// Maps the parameters to the three-button window: textOK becomes button 2 and textRadio1
         /// becomes button 3. Returns the int value of the window's Result when the dialog returns
-        /// true, otherwise 1.
+        /// true, otherwise that of Cancel.
         /// </summary>
         public static int ShowThreeButton(string title, string captionMain, string textOK = "确定", string textCancel = "取消", string textRadio1 = "", NovaMessageBoxImage image = NovaMessageBoxImage.Information)
         {
@@ -284,7 +284,7 @@ namespace Controls.MessageBox
                 return (int)mb.Result;
             }
             else
-                return 1;
+                return (int)ThreeButtonResult.Cancel;
         }
 
         public static void ShowSuccess(string captionMain)
