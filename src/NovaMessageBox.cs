@@ -54,7 +54,7 @@ namespace Controls.MessageBox
                 mb.Topmost = true;
                 mb.ShowDialog();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
 
@@ -81,7 +81,7 @@ namespace Controls.MessageBox
                 mb.Topmost = true;
                 mb.ShowDialog();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }

@@ -320,7 +320,7 @@ namespace Controls.MessageBox
                     // or the button's MouseLeftButtonUp handler never runs.
                     this.DragMove();
                 }
-                catch (System.Exception ex)
+                catch (System.Exception)
                 {
 
 
